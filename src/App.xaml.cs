@@ -1,0 +1,7 @@
+namespace ICanAnimateHelp {
+    using System.Windows;
+    using System.Windows.Markup;
+    
+    public partial class App : System.Windows.Application {
+    }
+}

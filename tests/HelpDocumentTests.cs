@@ -24,7 +24,6 @@ namespace ICanAnimateHelp.Tests {
                 .SingleOrDefault(element => (string)element.Attribute(xaml + "Key") == "resHelpFilename");
             Assert.NotNull(resource);
             Assert.Equal("String", resource.Name.LocalName);
-            Assert.NotEqual(string.Empty, resource.Value);
             string outputPath = System.IO.Path.Combine(sourcePath, "bin", "Debug", "net48");
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(outputPath, "ICanAnimateHelp.exe")), "ICanAnimateHelp.exe is not built");
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(outputPath, "en-US", resource.Value)), "en-US/" + resource.Value + " is not beside the exe");

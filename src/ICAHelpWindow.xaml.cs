@@ -7,7 +7,7 @@ namespace ICanAnimateHelp {
     using System.Windows.Controls;
     using System.Windows.Markup;
     
-    public partial class ICAHelpWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector {
+    public partial class ICAHelpWindow : System.Windows.Window {
         
         public ICAHelpWindow() {
             this.InitializeComponent();
